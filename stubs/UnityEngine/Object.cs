@@ -73,8 +73,8 @@ namespace UnityEngine {
 		}
 	}
 
+	// Nothing is drawn here, so the animations' parameters go nowhere.
 	public class Animator : Component {
-		readonly Dictionary<string, bool> valores = new Dictionary<string, bool>();
-		public void SetBool (string name, bool value) { valores[name] = value; }
+		public void SetBool (string name, bool value) { }
 	}
 }
