@@ -55,6 +55,7 @@ public class IAENEMY : MonoBehaviour {
 	void Start () {
 		animacion = GetComponent<Animator>(); //Cojo el componente animator que esta incorporado en este componente.
 		controladorposition= GameObject.Find("Robot1"); //Capturo el controlador para saber cuando esta deslizando su dedo.
+		cotrolador.golperobot2 = false; //El golpe de la batalla anterior no sigue en esta.
 	}
 	
 	// Update is called once per frame
@@ -103,6 +104,7 @@ public class IAENEMY : MonoBehaviour {
 				Application.LoadLevel(2);
 			}			
 		}
+		cotrolador.golperobot2 = false; //Solo pego mientras estoy a menos de 2, el golpe de abajo lo vuelve a activar cada frame.
 		// Once defeated the robot stops updating position, rolling numbers or attacking.
 		if(!robot2derrotado){
 			//capturando variables de posición	
@@ -123,6 +125,7 @@ public class IAENEMY : MonoBehaviour {
 			if(Tiempo>=1 && Tiempo<2){
 				animacion.SetBool("golpeado",false);
 				animacion.SetBool("move",false);
+				animacion.SetBool("golpe",false);
 				// valor1 holds for the whole second and picks that cycle's behaviour: at most 0.3
 				// fires, at least 0.4 may advance when far away.
 				valor1 = UnityEngine.Random.value;//Ninguno de los 3 robot puede lanzar 2 poderes en un segundo, por lo que el poder tendra un tiempo reglamentario.
@@ -225,10 +228,10 @@ public class IAENEMY : MonoBehaviour {
 		// Matches the clone name Unity gives an instantiated prefab; renaming the rocket prefab
 		// breaks this check.
 		if(other.name == "cohete(Clone)"){
-			// explotaractivado is never set to true here, so every rocket hit spawns a new
-			// explosion.
+			// One explosion per one-second cycle; the cycle reset destroys it.
 			if(!explotaractivado){ //Explosión para mostrar que se le ha dado ;)
 				explotar = (GameObject)Instantiate(explosion, new Vector2(this.transform.position.x,this.transform.position.y), this.transform.rotation);
+				explotaractivado = true;
 			}
 			Destroy(other.gameObject);			
 			// Knocks the robot right, away from the player; each rocket costs 20 points, a quarter

@@ -177,7 +177,7 @@ public class cotrolador : MonoBehaviour {
 			}
 		}
 		//pongo la || ya que me interesa que si no he pulsado bien y es un ratón me tendrá en cuenta esta posibilidad para realizar la siguiente rutina de instrucciones
-		if (cuenta1>0 || Input.GetMouseButtonDown(0)){ //llamo al input que me detecta el toque del dedo, al igual que un casting si es ratón lo convertirá en Vector3 toda esta información
+		if (cuenta1>0 || Input.GetMouseButton(0)){ //llamo al input que me detecta el toque del dedo, al igual que un casting si es ratón lo convertirá en Vector3 toda esta información
 			// Input.mousePosition is used for touches too, relying on Unity mapping the first
 			// touch to the mouse position.
 			Vector3 mouseTouchPos = Camera.main.ScreenToWorldPoint (Input.mousePosition); //Me saco la posición en la pantalla, y además hago u casting Touch->Mouse, para hacer corresponder la posición de la pantalla(Layar 2D X,Y)

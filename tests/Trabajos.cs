@@ -29,9 +29,11 @@ public class Trabajos {
 		return (int)script.GetType().GetField("vida", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(script);
 	}
 
+	// En x, quieto.
 	static void Poner (string robot, float x) {
 		var t = GameObject.Find(robot).transform;
 		t.position = new Vector3(x, t.position.y, 0f);
+		t.rigidbody2D.velocity = new Vector2(0f, 0f);
 	}
 
 	[Fact]
@@ -62,6 +64,11 @@ public class Trabajos {
 		float x = X("Robot1");
 		Juego.Orden("derecha 5");
 		Assert.True(X("Robot1") < x - 1f);
+		// Ya lejos de sus golpes, derecha avanza otra vez.
+		Juego.Orden("espera");
+		Poner("Robot1", x = X("Robot2") - 3f);
+		Juego.Orden("derecha 5");
+		Assert.True(X("Robot1") > x);
 	}
 
 	[Fact]

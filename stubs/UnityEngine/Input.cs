@@ -23,6 +23,7 @@ namespace UnityEngine {
 		public static Touch[] touches {
 			get { return dedo ? new[] { new Touch { phase = down ? TouchPhase.Began : TouchPhase.Stationary } } : new Touch[0]; }
 		}
+		public static bool GetMouseButton (int button) { return button == 0 && dedo; }
 		public static bool GetMouseButtonDown (int button) { return button == 0 && down; }
 		public static Vector3 mousePosition { get { return punto; } }
 	}
