@@ -11,7 +11,6 @@ public class Trabajos {
 	// Una batalla nueva desde el menú, con las estáticas de los scripts como al abrir el juego.
 	// La semilla fija las tiradas del enemigo; con 2 no se cubre del primer cohete.
 	static void Batalla (int semilla = 2) {
-		cotrolador.golperobot2 = false;
 		IAENEMY.poderenviado = false;
 		IAENEMY.robot1patada = false;
 		UnityEngine.Random.seed = semilla;
