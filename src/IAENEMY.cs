@@ -234,8 +234,8 @@ public class IAENEMY : MonoBehaviour {
 				explotaractivado = true;
 			}
 			Destroy(other.gameObject);			
-			// Knocks the robot right, away from the player; each rocket costs 20 points, a quarter
-			// of a 50-point marker... no shield check applies.
+			// Knocks the robot right, away from the player; each rocket costs 20 points. No shield
+			// check here: the shield absorbs the rocket before it reaches the robot.
 			rigidbody2D.AddForce(new Vector2(700, rigidbody2D.velocity.y));
 			animacion.SetBool("move",false);
 			animacion.SetBool("golpeado",true);
